@@ -5,6 +5,7 @@ using RSLogix5000ServicesLib;
 using System.Xml;
 using static System.Math;
 using Convert = System.Convert;
+using Controller = RSLogix5000ServicesLib.Controller;
 
 namespace AppBeforePlug
 {

@@ -5,6 +5,8 @@ namespace AppBeforePlug
 {
     static class Program
     {
+        internal static frmMain NewForm;
+
         /// <summary>
         /// The main entry point for the application.
         /// </summary>
@@ -13,7 +15,8 @@ namespace AppBeforePlug
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new frmMain());
+            NewForm = new frmMain();
+            Application.Run(NewForm);
         }
     }
 }

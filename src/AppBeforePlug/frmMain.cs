@@ -62,6 +62,32 @@ namespace AppBeforePlug
         {
             InitializeComponent();
             GlobalFunctions.FolderPath = Application.StartupPath;
+            GlobalFunctions.lInfoTypes = File.ReadAllLines(GlobalFunctions.FolderPath + "\\InfoTypes.txt").Select((sName, iBit) => new InfoType { Name = sName, iBit = iBit }).ToList();
+        }
+
+        private void connectToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            oDes5000 = new RSLogix5000.Application();
+            oProject = oDes5000.ActiveProject;
+            lCLX = (Controller)oProject.Controller;
+            GlobalFunctions.CLXVersion = Convert.ToInt32(GetTasks().OwnerDocument.DocumentElement.Attributes["SoftwareRevision"].Value.Split('.')[0]);
+
+            VerifyLogixInfoServer();
+            if (IsDisposed)
+            {
+                return;
+            }
+
+            if (File.Exists(GlobalFunctions.FolderPath + "\\" + lCLX.Name + ".xml"))
+            {
+                LoadModelFromFile();
+            }
+            else
+            {
+                GetDatafromValues();
+                FinilizedModel();
+            }
+            UpdateSmartTagsCount();
         }
 
         private void GetDatafromValues()
@@ -190,7 +216,7 @@ namespace AppBeforePlug
                 }
                 catch { }
 
-                Marshal.ReleaseComObject(tMaster);
+                if (Marshal.IsComObject(tMaster)) { Marshal.ReleaseComObject(tMaster); }
                 tMaster = null;
             }
 
@@ -277,6 +303,7 @@ namespace AppBeforePlug
                 trv_Model.Nodes.Add(tElem.oTreeNode);
 
             }
+            lTemEls.Sort((a, b) => a.iD.CompareTo(b.iD));
 
         }
 
@@ -523,7 +550,7 @@ namespace AppBeforePlug
                 }
                 catch { }
 
-                Marshal.ReleaseComObject(tMaster);
+                if (Marshal.IsComObject(tMaster)) { Marshal.ReleaseComObject(tMaster); }
                 tMaster = null;
             }
 
@@ -535,7 +562,7 @@ namespace AppBeforePlug
                     mMaster.RemoveAllItems();
                 }
                 catch { }
-                Marshal.ReleaseComObject(mMaster);
+                if (Marshal.IsComObject(mMaster)) { Marshal.ReleaseComObject(mMaster); }
                 mMaster = null;
             }
 
@@ -547,7 +574,7 @@ namespace AppBeforePlug
                     lCLX.DisconnectAllDataServers();
                 }
                 catch { }
-                Marshal.ReleaseComObject(lCLX);
+                if (Marshal.IsComObject(lCLX)) { Marshal.ReleaseComObject(lCLX); }
                 lCLX = null;
             }
 

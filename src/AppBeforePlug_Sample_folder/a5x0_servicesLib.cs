@@ -111,6 +111,30 @@ namespace RSLogix5000ServicesLib
         void WaitForData([System.Runtime.InteropServices.InAttribute()] int Timeout = 1000);
     }
 
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("BD662741-B2B1-4DF0-8804-7EBB6B6F3DC6")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(object))]
+    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
+    public interface Controller : IController
+    {
+    }
+
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("9F77B3E4-6DD0-4626-854F-C7A43C085F95")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(object))]
+    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
+    public interface DataItem : IDataItem
+    {
+    }
+
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("ED856095-8E95-49AC-8BBC-185BF69BD606")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(object))]
+    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
+    public interface DataServer : IDataServer
+    {
+    }
+
     [System.Runtime.InteropServices.TypeIdentifierAttribute("ae100f9e-ee12-50ed-8aaf-688b53fc8f7c", "RSLogix5000ServicesLib._IControllerEvents_ModeChangeEventHandler")]
     public delegate void _IControllerEvents_ModeChangeEventHandler(lgxControllerModes NewMode);
 
@@ -157,6 +181,10 @@ namespace RSLogix5000ServicesLib
         LgxExport_LogicalHierarchy = 16777216,
         LgxExport_NoCustomProperties = 33554432,
         LgxExport_TrackedComponents = 67108864,
+        lgxExport_ReferenceAllFiles = 2,
+        lgxExport_DetailLevel_Basic = 160,
+        lgxExport_RetainInOutTag = 1536,
+        lgxExport_ForceComponentListOn = 35799040,
     }
 
     [System.Runtime.InteropServices.GuidAttribute("D55DB1DE-0009-4B69-9A56-86634C08F590")]

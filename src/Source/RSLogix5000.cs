@@ -24,3 +24,45 @@ namespace RSLogix5000
         bool GetMode(ref ControllerModeEnum mode);
     }
 }
+
+namespace RSLogix5000
+{
+    [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [Guid("67306588-FCBF-11D2-B048-0060B0FB7BBC")]
+    [CoClass(typeof(object))]
+    [TypeIdentifier]
+    public interface Controller : IController
+    {
+    }
+
+    [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [Guid("67306586-FCBF-11D2-B048-0060B0FB7BBC")]
+    public interface Project
+    {
+        [DispId(3)]
+        object Controller
+        {
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            get;
+        }
+
+        [DispId(40)]
+        void NavigateToObject(int ContextComponentUId, [MarshalAs(UnmanagedType.BStr)] string XPath, [MarshalAs(UnmanagedType.BStr)] string Mode);
+    }
+
+    [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [Guid("67306584-FCBF-11D2-B048-0060B0FB7BBC")]
+    [CoClass(typeof(LogixDesignerStandIn.StandInApplication))]
+    public interface Application
+    {
+        [DispId(2)]
+        Project ActiveProject
+        {
+            [return: MarshalAs(UnmanagedType.IDispatch)]
+            get;
+        }
+    }
+}
