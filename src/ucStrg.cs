@@ -127,12 +127,12 @@ namespace AppBeforePlug
 
 
             NewEle.iParent = ParentNode.iD;
-			NewEle.iType = 1;
+			NewEle.iType = 3;
 			//String
 			NewEle.iSubType = 0;
 			NewEle.sName = txbSTName.Text;
 			NewEle.updateRate = 0.0;
-			NewEle.TagName = txbSTName.Text;
+			NewEle.TagName = txbTag.Text;
 			
 			if (isAOI)
 			{

@@ -251,8 +251,8 @@ namespace AppBeforePlug
             ThisNode.iSubType = iSubTpye;
             ThisNode.sEU = txbEU.Text;
             ThisNode.sName = txbSTName.Text;
-            ThisNode.updateRate = System.Convert.ToInt32(ValTime) * 0.001024;
-            ThisNode.TagName = txbSTName.Text;
+            ThisNode.updateRate = System.Convert.ToInt32(ValTime / 0.001024) * 0.001024;
+            ThisNode.TagName = txbTag.Text;
             ThisNode.dMax = Convert.ToDouble(txbMax.Text);
             ThisNode.dMin = Convert.ToDouble(txbMin.Text);
 

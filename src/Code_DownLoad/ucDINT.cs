@@ -251,7 +251,7 @@ namespace AppBeforePlug
             temEl.sEU = txbEU.Text;
             temEl.sName = txbSTName.Text;
             temEl.updateRate = System.Convert.ToInt32(ValTime / 0.001024) * 0.001024;
-            temEl.TagName = txbSTName.Text;
+            temEl.TagName = txbTag.Text;
 
             temEl.dMul = System.Convert.ToDouble(txbMul.Text);
 

@@ -87,7 +87,7 @@ namespace AppBeforePlug
                     if (vBals.Length > 17158)
                     {
                         K = " ";
-                        for (i = 17188; i < 17158; i += 6)
+                        for (i = 17188; i < 17788; i += 6)
                         {
                             if (vBals[i + 4] > iSeq)
                             {
