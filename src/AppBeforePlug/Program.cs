@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace AppBeforePlug
@@ -16,6 +18,7 @@ namespace AppBeforePlug
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             NewForm = new frmMain();
+            GlobalFunctions.lInfoTypes = File.ReadAllLines(GlobalFunctions.FolderPath + "\\InfoTypes.txt").Select((sName, iBit) => new InfoType { Name = sName, iBit = iBit }).ToList();
             Application.Run(NewForm);
         }
     }

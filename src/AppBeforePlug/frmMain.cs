@@ -62,7 +62,6 @@ namespace AppBeforePlug
         {
             InitializeComponent();
             GlobalFunctions.FolderPath = Application.StartupPath;
-            GlobalFunctions.lInfoTypes = File.ReadAllLines(GlobalFunctions.FolderPath + "\\InfoTypes.txt").Select((sName, iBit) => new InfoType { Name = sName, iBit = iBit }).ToList();
         }
 
         private void connectToolStripMenuItem_Click(object sender, EventArgs e)
