@@ -51,10 +51,14 @@ namespace AppBeforePlug.Tests
 
         public static void Click(Form form, string Name)
         {
-            ToolStripItem oItem = form.Controls.OfType<MenuStrip>().First().Items.Find(Name, true).FirstOrDefault()
-                ?? form.Controls.Cast<Control>().Select(c => c.ContextMenuStrip).Concat(new[] { Program.NewForm.ctmsNode })
-                    .Where(m => m != null).SelectMany(m => m.Items.Find(Name, true)).First();
-            oItem.PerformClick();
+            IEnumerable<ContextMenuStrip> lMenus = new[] { Program.NewForm.trv_Model.ContextMenuStrip, Program.NewForm.ctmsNode };
+            AllItems(form.Controls.OfType<MenuStrip>().First().Items.Cast<ToolStripItem>().Concat(lMenus.SelectMany(m => m.Items.Cast<ToolStripItem>())))
+                .First(i => i.Name == Name).PerformClick();
+        }
+
+        static IEnumerable<ToolStripItem> AllItems(IEnumerable<ToolStripItem> Items)
+        {
+            return Items.SelectMany(i => new[] { i }.Concat(i is ToolStripMenuItem m ? AllItems(m.DropDownItems.Cast<ToolStripItem>()) : new ToolStripItem[0]));
         }
 
         public static T Find<T>(Control Parent, string Name) where T : Control
