@@ -110,6 +110,26 @@ namespace AppBeforePlug.Tests
             return (int[])new StandInDataItem(xTag).RawValue;
         }
 
+        // The smart tag of that type in a tag's data, read back as Connect reads it.
+        public static cElement SmartTag(frmMain form, string XPath, int iType)
+        {
+            int[] Raw = Driver.Raw(form, XPath);
+            int Index = Enumerable.Range(0, Raw.Length - 1).First(k => Raw[k] == -4194561 && Raw[k + 1] == -4194575 + iType);
+            cElement eRead = new cElement { iType = iType };
+            GlobalFunctions.PopSmartTag(eRead, Raw, Index);
+            return eRead;
+        }
+
+        public static Control Editor(frmMain form)
+        {
+            return Field<TabPage>(form, "tpSmarTag").Controls[0];
+        }
+
+        public static void Press(Control Editor, string Button)
+        {
+            Find<Button>(Editor, Button).PerformClick();
+        }
+
         // Answers the modal dialogs the next action opens, in order.
         public static Timer Answer(params Action<Form>[] Answers)
         {
