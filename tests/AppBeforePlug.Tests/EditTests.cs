@@ -73,7 +73,8 @@ namespace AppBeforePlug.Tests
         {
             Driver.Find<TextBox>(Editor, "txbTag").Text = Tag;
             Driver.Find<TextBox>(Editor, "txbSTName").Text = Name;
-            Driver.Find<ComboBox>(Editor, "cmbPrograms").SelectedIndex = 0;
+            ComboBox cmbPrograms = Driver.Find<ComboBox>(Editor, "cmbPrograms");
+            cmbPrograms.SelectedIndex = cmbPrograms.Items.Count > 0 ? 0 : -1;
             Driver.Find<TextBox>(Editor, "txbRung").Text = Rung;
             if (Rate != null)
             {
@@ -125,6 +126,45 @@ namespace AppBeforePlug.Tests
             Assert.Equal("Recipe", ((ucStrg)Driver.Editor(form)).txbTag.Text);
             Console.SetOut(new StreamWriter(Console.OpenStandardOutput()) { AutoFlush = true });
             form.Close();
+        }
+        [Fact]
+        public void AOITabAddsIntoTheChosenAOIOnlyOffline()
+        {
+            frmMain form = Driver.Connect();
+            File.Delete(Path.Combine(Driver.Folder, "Pump_AOI.xml"));
+            TabControl tb_Master = Driver.Field<TabControl>(form, "tb_Master");
+            Timer tAnswer = Driver.Answer(f => { Assert.Equal(new[] { "Pump_AOI" }, ((frmTask)f).cmbTasks.Items.Cast<string>()); Driver.Press("OK")(f); });
+            tb_Master.SelectedIndex = 2;
+            tAnswer.Dispose();
+
+            Driver.Click(form, "addRootNodeToolStripMenuItem");
+            Fill(Driver.Editor(form), "AoiRoot", "Root A", null, "0");
+            Assert.Equal(2, tb_Master.SelectedIndex);
+            XmlDocument xDoc = Driver.Controller(form).xDoc;
+            Assert.Equal("SmartTag_Node(AoiRoot,Inp_ParentRegistryIndex,Ref_InformationRegistry);", xDoc.SelectSingleNode("//AddOnInstructionDefinition[@Name='Pump_AOI']/Routines/Routine[@Name='Logic']/RLLContent/Rung[@Number='0']").InnerText.Trim());
+            Assert.Equal("Root A", Driver.SmartTag(form, "AddOnInstructionDefinitions/AddOnInstructionDefinition[@Name='Pump_AOI']/LocalTags/LocalTag[@Name='AoiRoot']", 0).sName);
+
+            tb_Master.SelectedIndex = 0;
+            Assert.True(File.Exists(Path.Combine(Driver.Folder, "Pump_AOI.xml")));
+            form.trvAOI.Nodes.Clear();
+            tAnswer = Driver.Answer(Driver.Press("OK"));
+            tb_Master.SelectedIndex = 2;
+            tAnswer.Dispose();
+            Assert.Equal(new[] { "Root A (P)" }, form.trvAOI.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Driver.ClickNode(form.trvAOI, "Root A", true);
+            Assert.Equal("Root A", ((ucNode)Driver.Editor(form)).txbSTName.Text);
+            tb_Master.SelectedIndex = 0;
+
+            System.Reflection.FieldInfo fMode = Driver.Controller(form).GetType().GetField("Mode");
+            fMode.SetValue(Driver.Controller(form), Enum.Parse(fMode.FieldType, "rsModeRun"));
+            string sMessage = null;
+            tAnswer = Driver.Answer(f => { sMessage = f.Controls.Cast<Control>().Select(c => c.Text).FirstOrDefault(t => t.Contains("OffLine")) ?? f.Text; Driver.Press("OK")(f); });
+            tb_Master.SelectedIndex = 2;
+            tAnswer.Dispose();
+            Assert.Equal(0, tb_Master.SelectedIndex);
+            Assert.NotNull(sMessage);
+            form.Close();
+            File.Delete(Path.Combine(Driver.Folder, "Pump_AOI.xml"));
         }
     }
 }
