@@ -71,7 +71,7 @@ namespace AppBeforePlug.Tests
             return (T)Owner.GetType().GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Owner);
         }
 
-        public static void Raise(Control Target, string Method, EventArgs Args)
+        public static void Raise(object Target, string Method, EventArgs Args)
         {
             Target.GetType().GetMethod(Method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { Args.GetType() }, null).Invoke(Target, new object[] { Args });
         }
