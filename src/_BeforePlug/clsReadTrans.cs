@@ -83,6 +83,9 @@ namespace AppBeforePlug
                 }
                 if (Read2)
                 {
+                    doit = false;
+                    cM = CValue;
+                    sCom.Parameters.Clear();
                     vBals = (int[])iData.RawValue;
                     if (vBals.Length > 17158)
                     {
