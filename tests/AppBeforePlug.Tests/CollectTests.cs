@@ -15,19 +15,9 @@ namespace AppBeforePlug.Tests
             return new StandInDataItem((XmlElement)Driver.Controller(form).xDoc.SelectSingleNode(XPath));
         }
 
-        static void Write(frmMain form, int[] Buffers)
-        {
-            Driver.Controller(form).xDoc.SelectSingleNode("//Tag[@Name='InfoServerPublicData']/Data").InnerXml = "<![CDATA[[" + string.Join(",", Buffers) + "]]]>";
-        }
-
         static void Tick(frmMain form)
         {
             Driver.Raise(Driver.Field<Timer>(form, "tmrCollect"), "OnTick", EventArgs.Empty);
-        }
-
-        static int Bits(float Value)
-        {
-            return BitConverter.ToInt32(BitConverter.GetBytes(Value), 0);
         }
 
         [Fact]
@@ -35,13 +25,13 @@ namespace AppBeforePlug.Tests
         {
             frmMain form = Driver.Connect();
             int[] Buffers = new int[10000];
-            int[] First = { 4, 0, Bits(42.5f), 1000000, 0, 5, 0, 3, -1, 0, 6, 0, 2, 1000977, 0, 0, 0, 0x2D544F4C, 0, 0, 0, 0, 0x37, 0, 0, 0, 0, 9, 1, 1 };
-            int[] Second = { 7, 0, Bits(1234.5f), 1001954, 1 };
+            int[] First = { 4, 0, Driver.Bits(42.5f), 1000000, 0, 5, 0, 3, -1, 0, 6, 0, 2, 1000977, 0, 0, 0, 0x2D544F4C, 0, 0, 0, 0, 0x37, 0, 0, 0, 0, 9, 1, 1 };
+            int[] Second = { 7, 0, Driver.Bits(1234.5f), 1001954, 1 };
             Buffers[4804] = 6;
             First.CopyTo(Buffers, 4805);
             Buffers[7305] = 1;
             Second.CopyTo(Buffers, 7306);
-            Write(form, Buffers);
+            Driver.SetData(Driver.Controller(form).xDoc, "InfoServerPublicData", Buffers);
 
             Driver.Click(form, "onToolStripMenuItem");
             Assert.True(Driver.Field<Timer>(form, "tmrCollect").Enabled);
@@ -49,7 +39,7 @@ namespace AppBeforePlug.Tests
             Assert.True(Item(form, "//Tag[@Name='RequestRead0']").BoolValue);
             Assert.Equal(new[] { "6", "1.20", "1", "0.20", "9.00" }, new[] { "txbVRecords1", "txbVUtil1", "txbVRecords2", "txbVUtil2", "txbPeakU" }.Select(n => Driver.Find<TextBox>(form, n).Text));
 
-            Write(form, new int[10000]);
+            Driver.SetData(Driver.Controller(form).xDoc, "InfoServerPublicData", new int[10000]);
             Tick(form);
             Assert.Equal("0", Driver.Find<TextBox>(form, "txbVRecords1").Text);
             Driver.Click(form, "offToolStripMenuItem");

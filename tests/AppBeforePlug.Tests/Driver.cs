@@ -130,6 +130,17 @@ namespace AppBeforePlug.Tests
             Find<Button>(Editor, Button).PerformClick();
         }
 
+        public static int Bits(float Value)
+        {
+            return BitConverter.ToInt32(BitConverter.GetBytes(Value), 0);
+        }
+
+        // Writes a tag's L5K data in the stand-in's project, as the controller would leave it.
+        public static void SetData(XmlDocument xProject, string Name, int[] Values)
+        {
+            xProject.SelectSingleNode("//Tag[@Name='" + Name + "']/Data").InnerXml = "<![CDATA[[" + string.Join(",", Values) + "]]]>";
+        }
+
         // Answers the modal dialogs the next action opens, in order.
         public static Timer Answer(params Action<Form>[] Answers)
         {

@@ -37,7 +37,7 @@ namespace AppBeforePlug.Tests
         [InlineData(100f)]
         public void RealConversionsMatchIeeeBitsBothWays(float Value)
         {
-            int Bits = BitConverter.ToInt32(BitConverter.GetBytes(Value), 0);
+            int Bits = Driver.Bits(Value);
             Assert.Equal(Bits, GlobalFunctions.ClxReal(Value));
             Assert.Equal(Value, GlobalFunctions.RealClx(Bits));
         }

@@ -12,16 +12,11 @@ namespace AppBeforePlug.Tests
 {
     public class TransTests
     {
-        static int Bits(float Value)
-        {
-            return BitConverter.ToInt32(BitConverter.GetBytes(Value), 0);
-        }
-
         static void Set(XmlDocument xProject, string Name, int[] Values, int Size)
         {
             XmlElement xTag = (XmlElement)xProject.SelectSingleNode("//Tag[@Name='" + Name + "']");
             xTag.SetAttribute("Dimensions", Size.ToString());
-            xTag.SelectSingleNode("Data").InnerXml = "<![CDATA[[" + string.Join(",", Values) + "]]]>";
+            Driver.SetData(xProject, Name, Values);
         }
 
         static string[] Lines(Process pSql, int Count)
@@ -47,8 +42,8 @@ namespace AppBeforePlug.Tests
                 Assert.Equal(new[] { "Listening on 127.0.0.1:" + Port }, Lines(pSql, 1));
                 XmlDocument xProject = Driver.Sample();
                 int[] Trans = new int[17800];
-                new[] { Bits(42.5f), 0, 0, 1, 1, 101, Bits(-0.5f), 0, 0, 2, 2, 102 }.CopyTo(Trans, 16558);
-                new[] { Bits(44f), 0, 0, 3, 3, 103 }.CopyTo(Trans, 17188);
+                new[] { Driver.Bits(42.5f), 0, 0, 1, 1, 101, Driver.Bits(-0.5f), 0, 0, 2, 2, 102 }.CopyTo(Trans, 16558);
+                new[] { Driver.Bits(44f), 0, 0, 3, 3, 103 }.CopyTo(Trans, 17188);
                 Set(xProject, "Reading0", new[] { 1 }, 1);
                 Set(xProject, "Reading1", new[] { 1 }, 1);
                 Set(xProject, "InfoServerPublicData", Trans, 17800);
@@ -75,7 +70,7 @@ namespace AppBeforePlug.Tests
                     "@t0 = 09/24/2013 12:47:29.4729", "@e0 = 103", "@v0 = 44",
                 }, Lines(pSql, 15));
 
-                new[] { Bits(1.25f), 0, 0, 4, 4, 104, Bits(42.5f), 0, 0, 1, 1, 101 }.CopyTo(Trans, 16558);
+                new[] { Driver.Bits(1.25f), 0, 0, 4, 4, 104, Driver.Bits(42.5f), 0, 0, 1, 1, 101 }.CopyTo(Trans, 16558);
                 Set(xProject, "InfoServerPublicData", Trans, 17800);
                 Set(xProject, "Reading0", new[] { 1 }, 1);
                 typeof(clsReadTrans).GetMethod("ProcessData").Invoke(oTrans, new[] { oData });
