@@ -41,7 +41,7 @@ namespace AppBeforePlug
         string PValue(int Index)
         {
             string n = sCom.Parameters.Count.ToString();
-            sCom.Parameters.AddWithValue("@t" + n, (new System.DateTime(((long)vBals[Index+3]<<32|vBals[Index+2])+635155791614459629L)).ToString("MM/dd/yyyy hh:mm:ss.ms"));
+            sCom.Parameters.AddWithValue("@t" + n, (new System.DateTime(((long)vBals[Index+3]<<32|(uint)vBals[Index+2])+635155791614459629L)).ToString("MM/dd/yyyy HH:mm:ss.fff"));
             sCom.Parameters.AddWithValue("@e" + n, vBals[Index+5]);
             sCom.Parameters.AddWithValue("@v" + n, GlobalFunctions.RealClx(vBals[Index]));
             return "(@t" + n + ",@e" + n + ",@v" + n + ",192)";

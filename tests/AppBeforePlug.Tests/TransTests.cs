@@ -43,7 +43,7 @@ namespace AppBeforePlug.Tests
                 XmlDocument xProject = Driver.Sample();
                 int[] Trans = new int[17800];
                 new[] { Driver.Bits(42.5f), 0, 0, 1, 1, 101, Driver.Bits(-0.5f), 0, 0, 2, 2, 102 }.CopyTo(Trans, 16558);
-                new[] { Driver.Bits(44f), 0, 0, 3, 3, 103 }.CopyTo(Trans, 17188);
+                new[] { Driver.Bits(44f), 0, int.MinValue, 150, 3, 103 }.CopyTo(Trans, 17188);
                 Set(xProject, "Reading0", new[] { 1 }, 1);
                 Set(xProject, "Reading1", new[] { 1 }, 1);
                 Set(xProject, "InfoServerPublicData", Trans, 17800);
@@ -64,17 +64,17 @@ namespace AppBeforePlug.Tests
                 const string Insert = "INSERT INTO[dbo].[TimeSeriesValue] ([Timestamp],[EventName],[rValue],[bQuality]) Values ";
                 Assert.Equal(new[]
                 {
-                    "RPC sp_executesql", Insert + "(@t0,@e0,@v0,192) ,(@t3,@e3,@v3,192)", "@t0 nvarchar(24),@e0 int,@v0 float,@t3 nvarchar(24),@e3 int,@v3 float",
-                    "@t0 = 09/24/2013 12:33:10.3310", "@e0 = 101", "@v0 = 42.5", "@t3 = 09/24/2013 12:40:20.4020", "@e3 = 102", "@v3 = -0.5",
-                    "RPC sp_executesql", Insert + "(@t0,@e0,@v0,192)", "@t0 nvarchar(24),@e0 int,@v0 float",
-                    "@t0 = 09/24/2013 12:47:29.4729", "@e0 = 103", "@v0 = 44",
+                    "RPC sp_executesql", Insert + "(@t0,@e0,@v0,192) ,(@t3,@e3,@v3,192)", "@t0 nvarchar(23),@e0 int,@v0 float,@t3 nvarchar(23),@e3 int,@v3 float",
+                    "@t0 = 09/24/2013 00:33:10.942", "@e0 = 101", "@v0 = 42.5", "@t3 = 09/24/2013 00:40:20.439", "@e3 = 102", "@v3 = -0.5",
+                    "RPC sp_executesql", Insert + "(@t0,@e0,@v0,192)", "@t0 nvarchar(23),@e0 int,@v0 float",
+                    "@t0 = 09/24/2013 18:23:20.703", "@e0 = 103", "@v0 = 44",
                 }, Lines(pSql, 15));
 
                 new[] { Driver.Bits(1.25f), 0, 0, 4, 4, 104, Driver.Bits(42.5f), 0, 0, 1, 1, 101 }.CopyTo(Trans, 16558);
                 Set(xProject, "InfoServerPublicData", Trans, 17800);
                 Set(xProject, "Reading0", new[] { 1 }, 1);
                 typeof(clsReadTrans).GetMethod("ProcessData").Invoke(oTrans, new[] { oData });
-                Assert.Equal(new[] { "RPC sp_executesql", Insert + "(@t0,@e0,@v0,192)", "@t0 nvarchar(24),@e0 int,@v0 float", "@t0 = 09/24/2013 12:54:39.5439", "@e0 = 104", "@v0 = 1.25" },
+                Assert.Equal(new[] { "RPC sp_executesql", Insert + "(@t0,@e0,@v0,192)", "@t0 nvarchar(23),@e0 int,@v0 float", "@t0 = 09/24/2013 00:54:39.432", "@e0 = 104", "@v0 = 1.25" },
                     Lines(pSql, 6));
             }
             finally
