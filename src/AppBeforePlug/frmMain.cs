@@ -1457,7 +1457,10 @@ namespace AppBeforePlug
                             TFrom.cmbTasks.Items.Add(Imp.Attributes["Name"].Value);
                         }
 
-                        TFrom.cmbTasks.SelectedIndex = 0;
+                        if (xNodes.Count > 0)
+                        {
+                            TFrom.cmbTasks.SelectedIndex = 0;
+                        }
 
                         if (TFrom.ShowDialog() == DialogResult.OK)
                         {
