@@ -242,6 +242,8 @@ namespace AppBeforePlug
             ParentNode.lChildrens.Add(NewEl);
             if(iParent != -1)
                 GlobalFunctions.SortChildren(ParentNode, true);
+            ThisNode = NewEl;
+            CLXItem = GlobalFunctions.NewDataItem(lCLX, ThisNode, AOIName);
             Disable();
             if (isAOI)
                 (this.Parent.Parent as TabControl).SelectedIndex = 2;

@@ -73,7 +73,10 @@ namespace AppBeforePlug
 			{
 				cmbRoutine.Items.Add(n_sub.Attributes["Name"].Value);
 			}
-			cmbRoutine.SelectedIndex = 0;
+			if (cmbRoutine.Items.Count > 0)
+			{
+				cmbRoutine.SelectedIndex = 0;
+			}
 			XDoc = null;
 			
 		}
@@ -166,7 +169,12 @@ namespace AppBeforePlug
 			}
 			ParentNode.lChildrens.Add(NewEle);
 			GlobalFunctions.SortChildren(ParentNode, true);
-			oProject.NavigateToObject(0, "/RSLogix5000Content/Controller/Programs/Program[@Name='" + cmbPrograms.Text + "']/Routines/Routine[@Name='" + cmbRoutine.Text + "']/RLLContent/Rung[@Number='" + txbRung.Text + "']", "Edit");
+			if (!isAOI)
+			{
+				oProject.NavigateToObject(0, "/RSLogix5000Content/Controller/Programs/Program[@Name='" + cmbPrograms.Text + "']/Routines/Routine[@Name='" + cmbRoutine.Text + "']/RLLContent/Rung[@Number='" + txbRung.Text + "']", "Edit");
+			}
+			ThisNode = NewEle;
+			CLXItem = GlobalFunctions.NewDataItem(lCLX, ThisNode, AOIName);
 			Disable();
 			if (isAOI)
 			{

@@ -114,7 +114,10 @@ namespace AppBeforePlug
             {
                 cmbRoutine.Items.Add(iNode.Attributes["Name"].Value);
             }
-            cmbRoutine.SelectedIndex = 0;
+            if (cmbRoutine.Items.Count > 0)
+            {
+                cmbRoutine.SelectedIndex = 0;
+            }
 
             xDoc = null;
         }
@@ -245,12 +248,13 @@ namespace AppBeforePlug
 
             xDoc.Save(GlobalFunctions.FolderPath + "\\Imp.xml");
 
-            cElement ThisNode = new cElement();
+            ThisNode = new cElement();
             ThisNode.iParent = ParentNode.iD;
             ThisNode.iType = 1;
             ThisNode.iSubType = iSubTpye;
             ThisNode.sEU = txbEU.Text;
             ThisNode.sName = txbSTName.Text;
+            ThisNode.bHasTrigger = ValBits == 131;
             ThisNode.updateRate = System.Convert.ToInt32(ValTime / 0.001024) * 0.001024;
             ThisNode.TagName = txbTag.Text;
             ThisNode.dMax = Convert.ToDouble(txbMax.Text);
@@ -315,7 +319,11 @@ namespace AppBeforePlug
 
             GlobalFunctions.SortChildren(ParentNode, true);
 
-            oProject.NavigateToObject(0, "/RSLogix5000Content/Controller/Programs/Program[@Name='" + cmbPrograms.Text + "']/Routines/Routine[@Name='" + cmbRoutine.Text + "']/RLLContent/Rung[@Number='" + txbRung .Text+ "']", "Edit");
+            if (!isAOI)
+            {
+                oProject.NavigateToObject(0, "/RSLogix5000Content/Controller/Programs/Program[@Name='" + cmbPrograms.Text + "']/Routines/Routine[@Name='" + cmbRoutine.Text + "']/RLLContent/Rung[@Number='" + txbRung .Text+ "']", "Edit");
+            }
+            CLXItem = GlobalFunctions.NewDataItem(lCLX, ThisNode, AOIName);
 
             Disable();
 

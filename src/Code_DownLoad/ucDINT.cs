@@ -129,7 +129,8 @@ namespace AppBeforePlug
             {
                 cmbRoutine.Items.Add(oRutnod.Attributes["Name"].Value);
             }
-            cmbRoutine.SelectedIndex = 0;
+            if (cmbRoutine.Items.Count > 0)
+            { cmbRoutine.SelectedIndex = 0; }
 
             olxFile = null;
         }
@@ -250,6 +251,7 @@ namespace AppBeforePlug
             temEl.iSubType = iSubType;
             temEl.sEU = txbEU.Text;
             temEl.sName = txbSTName.Text;
+            temEl.bHasTrigger = (ValBits == 131);
             temEl.updateRate = System.Convert.ToInt32(ValTime / 0.001024) * 0.001024;
             temEl.TagName = txbTag.Text;
 
@@ -293,7 +295,10 @@ namespace AppBeforePlug
             }
             ParentNode.lChildrens.Add(temEl);
             GlobalFunctions.SortChildren(ParentNode, true);
-            oProject.NavigateToObject(0, "/RSLogix5000Content/Controller/Programs/Program[@Name='" + cmbPrograms.Text + "']/Routines/Routine[@Name='" + cmbRoutine.Text + "']/RLLContent/Rung[@Number='" + txbRung.Text + "']", "Edit");
+            if (!isAOI)
+            { oProject.NavigateToObject(0, "/RSLogix5000Content/Controller/Programs/Program[@Name='" + cmbPrograms.Text + "']/Routines/Routine[@Name='" + cmbRoutine.Text + "']/RLLContent/Rung[@Number='" + txbRung.Text + "']", "Edit"); }
+            ThisNode = temEl;
+            CLXItem = GlobalFunctions.NewDataItem(lCLX, ThisNode, AOIName);
 
             Disable();
             if (isAOI)

@@ -320,6 +320,25 @@ namespace AppBeforePlug
             }
         }
 
+        // The data item of a smart tag just added (its AOI's local tag when AOIName is given), watched as a double-click on the tree watches it.
+        public static RSLogix5000ServicesLib.DataItem NewDataItem(RSLogix5000ServicesLib.Controller lCLX, cElement eThis, String AOIName)
+        {
+            if (AOIName != null)
+            {
+                RSLogix5000ServicesLib.lgxExportStatus E_Msg;
+                System.Xml.XmlDocument xDoc = new System.Xml.XmlDocument();
+                xDoc.LoadXml(lCLX.ExportXMLToString(0, "/RSLogix5000Content/Controller/AddOnInstructionDefinitions/AddOnInstructionDefinition[@Name='" + AOIName + "']/LocalTags/LocalTag[@Name='" + eThis.TagName + "']",
+                    (RSLogix5000ServicesLib.lgxExportOptions)35800738, false, out E_Msg));
+                eThis.UID = int.Parse(xDoc.SelectSingleNode("/RSLogix5000Content/LocalTag").Attributes["UId"].Value, System.Globalization.NumberStyles.HexNumber);
+            }
+            RSLogix5000ServicesLib.DataServer tServer = (RSLogix5000ServicesLib.DataServer)lCLX.CreateDataServer();
+            RSLogix5000ServicesLib.DataItem tItem = (RSLogix5000ServicesLib.DataItem)tServer.Add(eThis.UID, "", 0);
+            tServer.Monitoring = true;
+            tServer.WaitForData(1000);
+            eThis.InternalIndex = Array.IndexOf((int[])tItem.RawValue, -4194561);
+            return tItem;
+        }
+
         public static void PopClxTag(cElement eThis, ref int[] Data)
         {
             int sIndex = eThis.InternalIndex;

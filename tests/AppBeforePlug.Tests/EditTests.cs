@@ -69,7 +69,7 @@ namespace AppBeforePlug.Tests
             Assert.Equal("Lot", ((ucStrg)Driver.Editor(form)).txbSTName.Text);
             form.Close();
         }
-        static void Fill(Control Editor, string Tag, string Name, string Rate, string Rung)
+        static void Fill(Control Editor, string Tag, string Name, string Rate, string Rung, string Update = "rbValue")
         {
             Driver.Find<TextBox>(Editor, "txbTag").Text = Tag;
             Driver.Find<TextBox>(Editor, "txbSTName").Text = Name;
@@ -79,7 +79,7 @@ namespace AppBeforePlug.Tests
             if (Rate != null)
             {
                 Driver.Find<TextBox>(Editor, "txbRate").Text = Rate;
-                Driver.Find<RadioButton>(Editor, "rbValue").Checked = true;
+                Driver.Find<RadioButton>(Editor, Update).Checked = true;
             }
             Driver.Press(Editor, "btnAdd");
         }
@@ -87,28 +87,39 @@ namespace AppBeforePlug.Tests
         [Fact]
         public void AddImportsEachTemplateIntoTheRoutineAndTheTree()
         {
-            frmMain form = Driver.Connect();
+            XmlDocument xProject = Driver.Sample();
+            xProject.SelectSingleNode("//Programs").InnerXml += "<Program Name=\"StProgram\" Type=\"Normal\"><Tags /><Routines><Routine Name=\"StMain\" Type=\"ST\" /></Routines></Program>";
+            frmMain form = Driver.Connect(xProject);
             StringWriter swOut = new StringWriter();
             Console.SetOut(swOut);
 
             Driver.Click(form, "addRootNodeToolStripMenuItem");
-            Assert.Equal(new[] { "MainProgram", "LogixInfoServer" }, Driver.Find<ComboBox>(Driver.Editor(form), "cmbPrograms").Items.Cast<string>());
+            Assert.Equal(new[] { "MainProgram", "LogixInfoServer", "StProgram" }, Driver.Find<ComboBox>(Driver.Editor(form), "cmbPrograms").Items.Cast<string>());
             Fill(Driver.Editor(form), "Line2", "Line 2", "5", "1");
             Assert.Equal("Line 2 (5s)", form.trv_Model.Nodes[2].Text);
 
-            string[][] Adds = { new[] { "nodeToolStripMenuItem", "SubArea", "Sub Area", "2", "0", "0" }, new[] { "valueToolStripMenuItem", "Temp", "Temperature", "3", "1", "1" },
-                new[] { "eventToolStripMenuItem", "Mode", "Mode", "4", "2", "2" }, new[] { "dINTToolStripMenuItem", "Count", "Count", "1", "3", "2" }, new[] { "stringToolStripMenuItem", "Recipe", "Recipe", null, "4", "3" } };
+            string[][] Adds = { new[] { "nodeToolStripMenuItem", "SubArea", "Sub Area", "2", "0", "0", "rbValue", "" }, new[] { "valueToolStripMenuItem", "Temp", "Temperature", "3", "1", "1", "rbValueTrigger", "C + " },
+                new[] { "eventToolStripMenuItem", "Mode", "Mode", "4", "2", "2", "rbValue", "" }, new[] { "dINTToolStripMenuItem", "Count", "Count", "1", "3", "2", "rbValueTrigger", "C + " }, new[] { "stringToolStripMenuItem", "Recipe", "Recipe", null, "4", "3", "rbValue", "" } };
             foreach (string[] Add in Adds)
             {
                 form.trv_Model.SelectedNode = Driver.Node(form.trv_Model, "Area1");
                 Driver.Click(form, Add[0]);
-                Fill(Driver.Editor(form), Add[1], Add[2], Add[3], "1");
-                cElement eNew = Driver.SmartTag(form, "Programs/Program[@Name='MainProgram']/Tags/Tag[@Name='" + Add[1] + "']", Convert.ToInt32(Add[5]));
+                Driver.Find<ComboBox>(Driver.Editor(form), "cmbPrograms").SelectedItem = "StProgram";
+                Assert.Empty(Driver.Find<ComboBox>(Driver.Editor(form), "cmbRoutine").Items);
+                Fill(Driver.Editor(form), Add[1], Add[2], Add[3], "1", Add[6]);
+                string sTag = "Programs/Program[@Name='MainProgram']/Tags/Tag[@Name='" + Add[1] + "']";
+                cElement eNew = Driver.SmartTag(form, sTag, Convert.ToInt32(Add[5]));
                 Assert.Equal(Add[2], eNew.sName);
                 Assert.Equal(Convert.ToDouble(Add[3] ?? "0"), eNew.updateRate, 2);
                 TreeNode oNode = Driver.Node(form.trv_Model, Add[2]);
-                Assert.Equal(new object[] { Add[2] + " (" + (Add[3] == null ? "P" : Add[3] + "s") + ")", "Area1 (P)", Convert.ToInt32(Add[4]), form.lTemEls.Count },
+                Assert.Equal(new object[] { Add[2] + " (" + (Add[3] == null ? "P" : Add[7] + Add[3] + "s") + ")", "Area1 (P)", Convert.ToInt32(Add[4]), form.lTemEls.Count },
                     new object[] { oNode.Text, oNode.Parent.Text, oNode.ImageIndex, (int)oNode.Tag });
+
+                Driver.Find<TextBox>(Driver.Editor(form), "txbSTName").Text = Add[2] + "2";
+                Driver.Field<TabControl>(form, "tb_Master").SelectedIndex = 1;
+                Driver.Press(Driver.Editor(form), "btnUpdate");
+                Assert.Equal(Add[2] + "2", Driver.SmartTag(form, sTag, Convert.ToInt32(Add[5])).sName);
+                Assert.StartsWith(Add[2] + "2 (", oNode.Text);
             }
 
             XmlDocument xDoc = Driver.Controller(form).xDoc;
@@ -118,11 +129,11 @@ namespace AppBeforePlug.Tests
                 xDoc.SelectNodes("//Routine[@Name='MainRoutine']/RLLContent/Rung").Cast<XmlElement>().Select(r => r.InnerText.Trim()));
             Assert.Equal(6, xDoc.SelectNodes("//Program[@Name='MainProgram']/Tags/Tag[@UId]").Count - 4);
             Assert.Contains("NavigateToObject Edit /RSLogix5000Content/Controller/Programs/Program[@Name='MainProgram']/Routines/Routine[@Name='MainRoutine']/RLLContent/Rung[@Number='1']", swOut.ToString());
-            Assert.Equal(new[] { "Level", "Temperature", "Pump", "Mode", "Count", "Batch", "Recipe", "Sub" }, Driver.Node(form.trv_Model, "Area1").Nodes.Cast<TreeNode>().Select(n => n.Text.Split(' ')[0]));
+            Assert.Equal(new[] { "Level", "Temperature2", "Pump", "Mode2", "Count2", "Batch", "Recipe2", "Sub" }, Driver.Node(form.trv_Model, "Area1").Nodes.Cast<TreeNode>().Select(n => n.Text.Split(' ')[0]));
 
-            Driver.ClickNode(form.trv_Model, "Temperature", true);
+            Driver.ClickNode(form.trv_Model, "Temperature2", true);
             Assert.Equal("Temp", ((ucReal)Driver.Editor(form)).txbTag.Text);
-            Driver.ClickNode(form.trv_Model, "Recipe", true);
+            Driver.ClickNode(form.trv_Model, "Recipe2", true);
             Assert.Equal("Recipe", ((ucStrg)Driver.Editor(form)).txbTag.Text);
             Console.SetOut(new StreamWriter(Console.OpenStandardOutput()) { AutoFlush = true });
             form.Close();
@@ -143,6 +154,18 @@ namespace AppBeforePlug.Tests
             XmlDocument xDoc = Driver.Controller(form).xDoc;
             Assert.Equal("SmartTag_Node(AoiRoot,Inp_ParentRegistryIndex,Ref_InformationRegistry);", xDoc.SelectSingleNode("//AddOnInstructionDefinition[@Name='Pump_AOI']/Routines/Routine[@Name='Logic']/RLLContent/Rung[@Number='0']").InnerText.Trim());
             Assert.Equal("Root A", Driver.SmartTag(form, "AddOnInstructionDefinitions/AddOnInstructionDefinition[@Name='Pump_AOI']/LocalTags/LocalTag[@Name='AoiRoot']", 0).sName);
+
+            StringWriter swOut = new StringWriter();
+            Console.SetOut(swOut);
+            form.trvAOI.SelectedNode = Driver.Node(form.trvAOI, "Root A");
+            Driver.Click(form, "stringToolStripMenuItem");
+            Fill(Driver.Editor(form), "AoiLot", "Lot", null, "1");
+            Console.SetOut(new StreamWriter(Console.OpenStandardOutput()) { AutoFlush = true });
+            Assert.Equal("NavigateToObject Edit /RSLogix5000Content/Controller/AddOnInstructionDefinitions/AddOnInstructionDefinition[@Name='Pump_AOI']/Routines/Routine[@Name='Logic']/RLLContent/Rung[@Number='1']", swOut.ToString().Trim());
+            Driver.Find<TextBox>(Driver.Editor(form), "txbSTName").Text = "Lot B";
+            tb_Master.SelectedIndex = 1;
+            Driver.Press(Driver.Editor(form), "btnUpdate");
+            Assert.Equal("Lot B", Driver.SmartTag(form, "AddOnInstructionDefinitions/AddOnInstructionDefinition[@Name='Pump_AOI']/LocalTags/LocalTag[@Name='AoiLot']", 3).sName);
 
             tb_Master.SelectedIndex = 0;
             Assert.True(File.Exists(Path.Combine(Driver.Folder, "Pump_AOI.xml")));
@@ -165,6 +188,17 @@ namespace AppBeforePlug.Tests
             Assert.NotNull(sMessage);
             form.Close();
             File.Delete(Path.Combine(Driver.Folder, "Pump_AOI.xml"));
+
+            XmlDocument xNoAOI = Driver.Sample();
+            xNoAOI.SelectSingleNode("//AddOnInstructionDefinitions").RemoveAll();
+            form = Driver.Connect(xNoAOI);
+            tb_Master = Driver.Field<TabControl>(form, "tb_Master");
+            int iAOIs = -1;
+            tAnswer = Driver.Answer(f => { iAOIs = ((frmTask)f).cmbTasks.Items.Count; Driver.Press("Cancel")(f); });
+            tb_Master.SelectedIndex = 2;
+            tAnswer.Dispose();
+            Assert.Equal(new[] { 0, 0 }, new[] { iAOIs, tb_Master.SelectedIndex });
+            form.Close();
         }
     }
 }
