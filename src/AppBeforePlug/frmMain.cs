@@ -430,39 +430,39 @@ namespace AppBeforePlug
             xDoc.LoadXml(lCLX.ExportXMLToString(0, Path, (lgxExportOptions)33572448, false, out E_Msg));
             int Uda = 0;
             int Mp;
-            String Temŕ;
-            String Temŕ2;
+            String TagXml;
+            String TypeFlag;
             XmlNodeList xNodes = xDoc.SelectNodes("/RSLogix5000Content/Tag");
             List<int> Ver = new List<int>();
 
             foreach (XmlNode mNode in xNodes)
             {
                 Mp = -1;
-                Temŕ = mNode.InnerXml;
+                TagXml = mNode.InnerXml;
                 Ver.Clear();
 
                 while (true)
                 {
-                    Mp = Temŕ.IndexOf(",-4194561,", Mp + 1);
+                    Mp = TagXml.IndexOf(",-4194561,", Mp + 1);
 
                     if (Mp > -1)
                     {
                         Uda = int.Parse(mNode.Attributes["UId"].Value, System.Globalization.NumberStyles.HexNumber);
-                        Temŕ2 = Temŕ.Substring(Mp + 9, 9);
+                        TypeFlag = TagXml.Substring(Mp + 9, 9);
 
-                        if (Temŕ2 == ",-4194575")
+                        if (TypeFlag == ",-4194575")
                         {
                             Ver.Add(0);
                         }
-                        else if (Temŕ2 == ",-4194574")
+                        else if (TypeFlag == ",-4194574")
                         {
                             Ver.Add(1);
                         }
-                        else if (Temŕ2 == ",-4194573")
+                        else if (TypeFlag == ",-4194573")
                         {
                             Ver.Add(2);
                         }
-                        else if (Temŕ2 == ",-4194572")
+                        else if (TypeFlag == ",-4194572")
                         {
                             Ver.Add(3);
                         }
@@ -511,28 +511,28 @@ namespace AppBeforePlug
 
         private String GetName(String sName)
         {
-            String Temŕ = "";
+            String LastPart = "";
             int M;
 
             M = sName.LastIndexOf(".");
 
             if (M > -1)
             {
-                Temŕ = sName.Substring(M + 1);
+                LastPart = sName.Substring(M + 1);
             }
             else
             {
-                Temŕ = sName;
+                LastPart = sName;
             }
 
             M = sName.LastIndexOf("_");
 
             if (M > -1)
             {
-                Temŕ = sName.Substring(M + 1);
+                LastPart = sName.Substring(M + 1);
             }
 
-            return Temŕ.Replace("'", "");
+            return LastPart.Replace("'", "");
 
         }
 
@@ -806,13 +806,13 @@ namespace AppBeforePlug
                     uctNode.Dock = DockStyle.Fill;
 
                     String TreeNav = "";
-                    TreeNode Conſ = eMonitor.oTreeNode;
+                    TreeNode tNode = eMonitor.oTreeNode;
                     while (true)
                     {
-                        Conſ = Conſ.Parent;
-                        if (Conſ != null)
+                        tNode = tNode.Parent;
+                        if (tNode != null)
                         {
-                            TreeNav = "\\" + Conſ.Text + TreeNav;
+                            TreeNav = "\\" + tNode.Text + TreeNav;
                         }
                         else { break; }
                     }
@@ -856,13 +856,13 @@ namespace AppBeforePlug
                     uctReal.Dock = DockStyle.Fill;
 
                     String TreeNav1 = "";
-                    TreeNode Conſ1 = eMonitor.oTreeNode;
+                    TreeNode tNode1 = eMonitor.oTreeNode;
                     while (true)
                     {
-                        Conſ1 = Conſ1.Parent;
-                        if (Conſ1 != null)
+                        tNode1 = tNode1.Parent;
+                        if (tNode1 != null)
                         {
-                            TreeNav1 = "\\" + Conſ1.Text + TreeNav1;
+                            TreeNav1 = "\\" + tNode1.Text + TreeNav1;
                         }
                         else { break; }
                     }
@@ -904,13 +904,13 @@ namespace AppBeforePlug
                     uctDINT.Dock = DockStyle.Fill;
 
                     String TreeNav2 = "";
-                    TreeNode Conſ2 = eMonitor.oTreeNode;
+                    TreeNode tNode2 = eMonitor.oTreeNode;
                     while (true)
                     {
-                        Conſ2 = Conſ2.Parent;
-                        if (Conſ2 != null)
+                        tNode2 = tNode2.Parent;
+                        if (tNode2 != null)
                         {
-                            TreeNav2 = "\\" + Conſ2.Text + TreeNav2;
+                            TreeNav2 = "\\" + tNode2.Text + TreeNav2;
                         }
                         else { break; }
                     }
@@ -952,13 +952,13 @@ namespace AppBeforePlug
                     uctStrg.Dock = DockStyle.Fill;
 
                     String TreeNav3 = "";
-                    TreeNode Conſ3 = eMonitor.oTreeNode;
+                    TreeNode tNode3 = eMonitor.oTreeNode;
                     while (true)
                     {
-                        Conſ3 = Conſ3.Parent;
-                        if (Conſ3 != null)
+                        tNode3 = tNode3.Parent;
+                        if (tNode3 != null)
                         {
-                            TreeNav3 = "\\" + Conſ3.Text + TreeNav3;
+                            TreeNav3 = "\\" + tNode3.Text + TreeNav3;
                         }
                         else { break; }
                     }
