@@ -235,9 +235,8 @@ namespace AppBeforePlug
         public static string StringClx3(string sText, int TextSize)
         {
             int iLenght = sText.Length;
-            int update = TextSize;
             string sTemp = "," + (char)39 + sText;
-            for (int j = iLenght; j < update; j++)
+            for (int j = iLenght; j < TextSize; j++)
             {
                 sTemp += "$00";
             }

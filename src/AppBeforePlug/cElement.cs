@@ -45,13 +45,11 @@ namespace AppBeforePlug
 
         public void Dispose()
         {
-            TreeNode node = null;
-
             foreach (cElement e in this.lChildrens)
             {
                 e.Dispose();
             }
-            oTreeNode = node;
+            oTreeNode = null;
         }
 
         public String Serial()

@@ -586,7 +586,7 @@ namespace AppBeforePlug
         {
             if (tmrCollect.Enabled)
             {
-                ItemsCollect1[4].WriteRawValue((int)0, lgxWriteMode.lgxWriteMode_Both);
+                ItemsCollect1[4].WriteRawValue(0, lgxWriteMode.lgxWriteMode_Both);
             }
         }
 
@@ -1313,7 +1313,7 @@ namespace AppBeforePlug
 
                 txbVRecords1.Text = BufferLastValue.ToString();
                 txbVUtil1.Text = (BufferLastValue * 0.2).ToString("#0.00");
-                txbVtr1.Text = ((double)((double)BufferLastValue * 10000000 / TickDuration.Ticks)).ToString("#0.00");
+                txbVtr1.Text = ((double)BufferLastValue * 10000000 / TickDuration.Ticks).ToString("#0.00");
 
                 ReadingB = 1;
 
@@ -1342,7 +1342,7 @@ namespace AppBeforePlug
 
                 txbVRecords2.Text = BufferLastValue.ToString();
                 txbVUtil2.Text = (BufferLastValue * 0.2).ToString("#0.00");
-                txbVtr2.Text = ((double)((double)BufferLastValue * 10000000 / TickDuration.Ticks)).ToString("#0.00");
+                txbVtr2.Text = ((double)BufferLastValue * 10000000 / TickDuration.Ticks).ToString("#0.00");
 
             }
 

@@ -84,7 +84,7 @@ namespace AppBeforePlug
             { rbTrigger.Checked = true; }
             txbEU.Text = ThisNode.sEU;
             txbMul.Text = ThisNode.dMul.ToString();
-            cmbType.SelectedIndex = (int)ThisNode.iSubType;
+            cmbType.SelectedIndex = ThisNode.iSubType;
         }
 
         public void UpdateProgram()
@@ -272,7 +272,7 @@ namespace AppBeforePlug
             {
                 if (GlobalFunctions.CLXVersion > 19)
                 {
-                    lCLX.PartialImportRungsFromL5XFile(0, "Controller/Programs/Program[@Name='" + cmbPrograms.Text + "']/Routines/Routine[@Name='" + cmbRoutine.Text + "']", GlobalFunctions.FolderPath + "\\Imp.xml", int.Parse(txbRung.Text), 0, (RSLogix5000ServicesLib.lgxPartialImportOptions)RSLogix5000ServicesLib.lgxPartialImportOptions.lgxPartialImportOptions_LeaveEdits, GlobalFunctions.FolderPath + "\\Output.txt", "", false, out ImpMsg);
+                    lCLX.PartialImportRungsFromL5XFile(0, "Controller/Programs/Program[@Name='" + cmbPrograms.Text + "']/Routines/Routine[@Name='" + cmbRoutine.Text + "']", GlobalFunctions.FolderPath + "\\Imp.xml", int.Parse(txbRung.Text), 0, RSLogix5000ServicesLib.lgxPartialImportOptions.lgxPartialImportOptions_LeaveEdits, GlobalFunctions.FolderPath + "\\Output.txt", "", false, out ImpMsg);
                 }
                 else
                 {
@@ -321,7 +321,7 @@ namespace AppBeforePlug
             SetTimeAndBits(ref ValTime, ref ValBits);
 
             ThisNode.sName = txbSTName.Text;
-            ThisNode.bHasTrigger = (ValBits == 131 ? true : false);
+            ThisNode.bHasTrigger = (ValBits == 131);
             ThisNode.updateRate = ValTime;
             ThisNode.iSubType = GetSubType();
             ThisNode.sEU = txbEU.Text;

@@ -34,10 +34,8 @@ namespace AppBeforePlug
 		public void UpdateProgram()
 		{
 			XmlDocument XDoc = new XmlDocument();
-			string s_Exp;
 			
-			s_Exp = lCLX.ExportXMLToString(0, "/RSLogix5000Content/Controller/Programs/Program", ((RSLogix5000ServicesLib.lgxExportOptions) ((int) RSLogix5000ServicesLib.lgxExportOptions.lgxExport_ReferenceAllFiles + (int) RSLogix5000ServicesLib.lgxExportOptions.lgxExport_DetailLevel_Basic + (int) RSLogix5000ServicesLib.lgxExportOptions.lgxExport_RetainInOutTag + (int) RSLogix5000ServicesLib.lgxExportOptions.lgxExport_ForceComponentListOn)), false, out E_Msg);
-			XDoc.LoadXml(s_Exp);
+			XDoc.LoadXml(lCLX.ExportXMLToString(0, "/RSLogix5000Content/Controller/Programs/Program", ((RSLogix5000ServicesLib.lgxExportOptions) ((int) RSLogix5000ServicesLib.lgxExportOptions.lgxExport_ReferenceAllFiles + (int) RSLogix5000ServicesLib.lgxExportOptions.lgxExport_DetailLevel_Basic + (int) RSLogix5000ServicesLib.lgxExportOptions.lgxExport_RetainInOutTag + (int) RSLogix5000ServicesLib.lgxExportOptions.lgxExport_ForceComponentListOn)), false, out E_Msg));
 			cmbPrograms.Items.Clear();
 			foreach (XmlNode n_sub in XDoc.SelectNodes("/RSLogix5000Content/Program"))
 			{
@@ -55,7 +53,7 @@ namespace AppBeforePlug
 			txbTag.Enabled = false;
 			txbSTName.Enabled = true;
 			
-			btnNavigate.Enabled = isAOI ? false : true;
+			btnNavigate.Enabled = !isAOI;
 			
 			btnUpdate.Enabled = true;
 			
@@ -193,14 +191,12 @@ namespace AppBeforePlug
 		
 		private void btnUpdate_Click(object sender, EventArgs e)
 		{
-			double dUpdateRate = 0;
-			int r_tag = 3;
 			Cursor = Cursors.WaitCursor;
 			
 			ThisNode.sName = txbSTName.Text;
 			
-			ThisNode.bHasTrigger = r_tag == 131;
-			ThisNode.updateRate = dUpdateRate;
+			ThisNode.bHasTrigger = false;
+			ThisNode.updateRate = 0;
 			
 			int[] r_Array = (int[]) CLXItem.RawValue;
 			
