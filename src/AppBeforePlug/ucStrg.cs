@@ -82,46 +82,46 @@ namespace AppBeforePlug
 		private void btnAdd_Click(object sender, EventArgs e)
 		{
 			XmlDocument XDoc = new XmlDocument();
-			string sTree, sPath;
+			string sParTag, sRungData;
 
-			sTree = ParentNode.TagName;
+			sParTag = ParentNode.TagName;
 			Cursor = Cursors.WaitCursor;
 			
-			RSLogix5000ServicesLib.lgxImportStatus e_Msg = RSLogix5000ServicesLib.lgxImportStatus.lgxImport_NoErrors;
+			RSLogix5000ServicesLib.lgxImportStatus I_Msg = RSLogix5000ServicesLib.lgxImportStatus.lgxImport_NoErrors;
 			
 			XDoc.Load(GlobalFunctions.FolderPath + "\\Rung_String.L5X");
-			sPath = XDoc.InnerXml;
+			sRungData = XDoc.InnerXml;
 			if (cmbPrograms.Text != ParentNode.sProgram)
 			{
-				sTree = "\\" + sTree;
+				sParTag = "\\" + sParTag;
 			}
 			if (isAOI)
 			{
-				sPath = sPath.Replace("<Programs Use=\"Context\">", "<AddOnInstructionDefinitions Use=\"Context\">");
-				sPath = sPath.Replace("</Programs>", "</AddOnInstructionDefinitions>");
-				sPath = sPath.Replace("<Program Use=\"Context\"", "<AddOnInstructionDefinition Use=\"Context\"");
-				sPath = sPath.Replace("</Program>", "</AddOnInstructionDefinition>");
-				sPath = sPath.Replace("<Tags Use=\"Context\"", "<LocalTags Use=\"Context\"");
-				sPath = sPath.Replace("</Tags>", "</LocalTags>");
-				sPath = sPath.Replace("<Tag Name", "<LocalTag Name");
-				sPath = sPath.Replace("</Tag>", "</LocalTag>");
-				sPath = sPath.Replace("<Data Format=\"L5K\"", "<DefaultData Format=\"L5K\"");
-				sPath = sPath.Replace("</Data>", "</DefaultData>");
-				sPath = sPath.Replace("InfoServerPublicData", "Ref_InformationRegistry");
-				sPath = sPath.Replace("MyProgramName", AOIName);
-				sPath = sPath.Replace("MyRoutineName", "Logic");
+				sRungData = sRungData.Replace("<Programs Use=\"Context\">", "<AddOnInstructionDefinitions Use=\"Context\">");
+				sRungData = sRungData.Replace("</Programs>", "</AddOnInstructionDefinitions>");
+				sRungData = sRungData.Replace("<Program Use=\"Context\"", "<AddOnInstructionDefinition Use=\"Context\"");
+				sRungData = sRungData.Replace("</Program>", "</AddOnInstructionDefinition>");
+				sRungData = sRungData.Replace("<Tags Use=\"Context\"", "<LocalTags Use=\"Context\"");
+				sRungData = sRungData.Replace("</Tags>", "</LocalTags>");
+				sRungData = sRungData.Replace("<Tag Name", "<LocalTag Name");
+				sRungData = sRungData.Replace("</Tag>", "</LocalTag>");
+				sRungData = sRungData.Replace("<Data Format=\"L5K\"", "<DefaultData Format=\"L5K\"");
+				sRungData = sRungData.Replace("</Data>", "</DefaultData>");
+				sRungData = sRungData.Replace("InfoServerPublicData", "Ref_InformationRegistry");
+				sRungData = sRungData.Replace("MyProgramName", AOIName);
+				sRungData = sRungData.Replace("MyRoutineName", "Logic");
 			}
 			else
 			{
-				sPath = sPath.Replace("MyProgramName", cmbPrograms.Text);
-				sPath = sPath.Replace("MyRoutineName", cmbRoutine.Text);
+				sRungData = sRungData.Replace("MyProgramName", cmbPrograms.Text);
+				sRungData = sRungData.Replace("MyRoutineName", cmbRoutine.Text);
 			}
-			sPath = sPath.Replace("MyParentTag", sTree);
-			sPath = sPath.Replace("MySmartTagName", txbTag.Text);
-			sPath = sPath.Replace("MySmartTagMName", GlobalFunctions.StringClx3(txbSTName.Text, 40));
-			sPath = sPath.Replace("MySmartTagFunctions", "0");
-			sPath = sPath.Replace("<Rung Use=\"Target\" Number=\"0\" Type=\"N\">", "<Rung Use=\"Target\" Number=\"" + txbRung.Text + "\" Type=\"N\">");
-			XDoc.InnerXml = sPath;
+			sRungData = sRungData.Replace("MyParentTag", sParTag);
+			sRungData = sRungData.Replace("MySmartTagName", txbTag.Text);
+			sRungData = sRungData.Replace("MySmartTagMName", GlobalFunctions.StringClx3(txbSTName.Text, 40));
+			sRungData = sRungData.Replace("MySmartTagFunctions", "0");
+			sRungData = sRungData.Replace("<Rung Use=\"Target\" Number=\"0\" Type=\"N\">", "<Rung Use=\"Target\" Number=\"" + txbRung.Text + "\" Type=\"N\">");
+			XDoc.InnerXml = sRungData;
 			XDoc.Save(GlobalFunctions.FolderPath + "\\Imp.xml");
 			
 			cElement NewEle = new cElement();
@@ -137,7 +137,7 @@ namespace AppBeforePlug
 			
 			if (isAOI)
 			{
-				lCLX.ImportXMLFromFile(0, "/RSLogix5000Content/Controller/AddOnInstructionDefinitions/AddOnInstructionDefinition[@Name='" + AOIName + "']/Routines/Routine[@Name='Logic']", GlobalFunctions.FolderPath + "\\Imp.xml", RSLogix5000ServicesLib.lgxImportOptions.lgxImport_Default, GlobalFunctions.FolderPath + "\\Output.txt", false, out e_Msg);
+				lCLX.ImportXMLFromFile(0, "/RSLogix5000Content/Controller/AddOnInstructionDefinitions/AddOnInstructionDefinition[@Name='" + AOIName + "']/Routines/Routine[@Name='Logic']", GlobalFunctions.FolderPath + "\\Imp.xml", RSLogix5000ServicesLib.lgxImportOptions.lgxImport_Default, GlobalFunctions.FolderPath + "\\Output.txt", false, out I_Msg);
 				oProject.NavigateToObject(0, "/RSLogix5000Content/Controller/AddOnInstructionDefinitions/AddOnInstructionDefinition[@Name='" + AOIName + "']/Routines/Routine[@Name='Logic']/RLLContent/Rung[@Number='" + txbRung.Text + "']", "Edit");
 				
 				NewEle.iD = Program.NewForm.lAOITemEls.Count + 1;
@@ -149,11 +149,11 @@ namespace AppBeforePlug
 			{
 				if (GlobalFunctions.CLXVersion > 19)
 				{
-					lCLX.PartialImportRungsFromL5XFile(0, "Controller/Programs/Program[@Name='" + cmbPrograms.Text + "']/Routines/Routine[@Name='" + cmbRoutine.Text + "']", GlobalFunctions.FolderPath + "\\Imp.xml", System.Convert.ToInt32(txbRung.Text), 0, RSLogix5000ServicesLib.lgxPartialImportOptions.lgxPartialImportOptions_LeaveEdits, GlobalFunctions.FolderPath + "\\Output.txt", "", false, out e_Msg);
+					lCLX.PartialImportRungsFromL5XFile(0, "Controller/Programs/Program[@Name='" + cmbPrograms.Text + "']/Routines/Routine[@Name='" + cmbRoutine.Text + "']", GlobalFunctions.FolderPath + "\\Imp.xml", System.Convert.ToInt32(txbRung.Text), 0, RSLogix5000ServicesLib.lgxPartialImportOptions.lgxPartialImportOptions_LeaveEdits, GlobalFunctions.FolderPath + "\\Output.txt", "", false, out I_Msg);
 				}
 				else
 				{
-					lCLX.ImportXMLFromFile(0, "Controller/Programs/Program[@Name='" + cmbPrograms.Text + "']/Routines/Routine[@Name='" + cmbRoutine.Text + "']", GlobalFunctions.FolderPath + "\\Imp.xml", RSLogix5000ServicesLib.lgxImportOptions.lgxImport_Default, GlobalFunctions.FolderPath + "\\Output.txt", false, out e_Msg);
+					lCLX.ImportXMLFromFile(0, "Controller/Programs/Program[@Name='" + cmbPrograms.Text + "']/Routines/Routine[@Name='" + cmbRoutine.Text + "']", GlobalFunctions.FolderPath + "\\Imp.xml", RSLogix5000ServicesLib.lgxImportOptions.lgxImport_Default, GlobalFunctions.FolderPath + "\\Output.txt", false, out I_Msg);
 				}
 				oProject.NavigateToObject(0, "/RSLogix5000Content/Controller/Programs/Program[@Name='" + cmbPrograms.Text + "']/Routines/Routine[@Name='" + cmbRoutine.Text + "']/RLLContent/Rung[@Number='" + txbRung.Text + "']", "Edit");
 				XDoc.LoadXml(lCLX.ExportXMLToString(0, "/RSLogix5000Content/Controller/Programs/Program[@Name='" + cmbPrograms.Text + "']/Tags/Tag[@Name='" + txbTag.Text + "']", ((RSLogix5000ServicesLib.lgxExportOptions) ((int) RSLogix5000ServicesLib.lgxExportOptions.lgxExport_ReferenceAllFiles + (int) RSLogix5000ServicesLib.lgxExportOptions.lgxExport_DetailLevel_Basic + (int) RSLogix5000ServicesLib.lgxExportOptions.lgxExport_RetainInOutTag + (int) RSLogix5000ServicesLib.lgxExportOptions.lgxExport_ForceComponentListOn)), false, out E_Msg));
