@@ -540,6 +540,12 @@ namespace AppBeforePlug
         {
             Application.DoEvents();
 
+            if (SaveFile != null)
+            {
+                tmrCollect.Enabled = false;
+                SaveFile.Dispose();
+            }
+
             if (tMaster != null)
             {
                 try
@@ -609,6 +615,11 @@ namespace AppBeforePlug
             lgxImportStatus mResult = lgxImportStatus.lgxImport_NoErrors;
 
             lCLX.ImportXMLFromFile(0, "", GlobalFunctions.FolderPath + "\\Imp.xml", lgxImportOptions.lgxImport_Default, GlobalFunctions.FolderPath + "\\output.txt", false, out mResult);
+            if (mResult != lgxImportStatus.lgxImport_NoErrors)
+            {
+                MessageBox.Show("Smart Tag tool will now exit");
+                this.Close();
+            }
 
 
             mDocument = null;
@@ -1259,6 +1270,11 @@ namespace AppBeforePlug
 
             if (FirstCollect)
             {
+                if (DataServerCollect1 != null)
+                {
+                    DataServerCollect1.Monitoring = false;
+                    DataServerCollect2.Monitoring = false;
+                }
                 DataServerCollect1 = (DataServer)lCLX.CreateDataServer();
                 DataServerCollect2 = (DataServer)lCLX.CreateDataServer();
                 FirstCollect = false;

@@ -255,7 +255,7 @@ namespace AppBeforePlug
 
         private void txbRate_TextChanged(object sender, EventArgs e)
         {
-            if (txbRate.Text != "0")
+            if (txbRate.Text != "0" && !rbValueTrigger.Checked)
                 rbValue.Checked = true;
         }
 
